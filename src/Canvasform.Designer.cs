@@ -44,7 +44,7 @@ namespace WindowsFormsApp1
             // 
             // canvas
             // 
-            this.canvas.BackColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.canvas.BackColor = System.Drawing.Color.Black;
             this.canvas.Dock = System.Windows.Forms.DockStyle.Fill;
             this.canvas.Location = new System.Drawing.Point(0, 0);
             this.canvas.Name = "canvas";

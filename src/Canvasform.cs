@@ -521,11 +521,9 @@ namespace WindowsFormsApp1
         public void DetermineArray()
         {
             Bitmap bm = new Bitmap(canvas.Width, canvas.Height);
-            Rectangle bounds = this.Bounds;
             Graphics g = Graphics.FromImage(bm);
-            // Grabs the panel's pixels from the screen. The +8 and +31 offsets skip the window
-            // border and title bar, so the result depends on those sizes.
-            g.CopyFromScreen(bounds.Left + 8, bounds.Top + 31, 0, 0, canvas.Size);
+            // Grabs the panel's pixels from the screen, at the panel's own position there.
+            g.CopyFromScreen(canvas.PointToScreen(Point.Empty), Point.Empty, canvas.Size);
             Graphics g2 = canvas.CreateGraphics();
 
             // The preset room is used as the room shape only when no outline has been drawn.
@@ -734,9 +732,8 @@ namespace WindowsFormsApp1
         public void Amount(MouseEventArgs e)
         {
             Bitmap bm = new Bitmap(canvas.Width, canvas.Height);
-            Rectangle bounds = this.Bounds;
             Graphics g = Graphics.FromImage(bm);
-            g.CopyFromScreen(bounds.Left + 8, bounds.Top + 31, 0, 0, canvas.Size);
+            g.CopyFromScreen(canvas.PointToScreen(Point.Empty), Point.Empty, canvas.Size);
             Graphics g2 = canvas.CreateGraphics();
 
 

@@ -1,0 +1,96 @@
+using Xunit;
+
+namespace WindowsFormsApp1.Tests
+{
+    public class JobTests
+    {
+        // The preset L-shaped room: a camera at (300, 150) sees all but the shadow behind the
+        // inner corner at (375, 200).
+        static void PresetRoomWithCamera(FormDriver app)
+        {
+            app.Press("btnDefault");
+            app.Press("btnCamera");
+            app.Click(300, 150);
+        }
+
+        static void Square(FormDriver app, int left)
+        {
+            app.Press("btnDraw");
+            app.Click(left, 100, left + 200, 100, left + 200, 300, left, 300, left, 100);
+        }
+
+        [Fact]
+        public void DefaultDrawAndPlaceCamera_ShowsCoverage()
+        {
+            using (var app = new FormDriver())
+            {
+                PresetRoomWithCamera(app);
+                Assert.Equal("90%", app.Percent);
+            }
+        }
+
+        [Fact]
+        public void DrawWalls_CameraInConvexRoomSeesAll()
+        {
+            using (var app = new FormDriver())
+            {
+                Square(app, 100);
+                app.Press("btnCamera");
+                app.Click(200, 200);
+                Assert.Equal("100%", app.Percent);
+            }
+        }
+
+        [Fact]
+        public void DrawObstacles_LowersCoverage()
+        {
+            using (var app = new FormDriver())
+            {
+                Square(app, 100);
+                app.Press("btnCamera");
+                app.Click(150, 200);
+                Assert.Equal("100%", app.Percent);
+
+                // A wall at x = 200 from y 150 to 250 hides a wedge of the right half.
+                app.Press("btnOb");
+                app.Click(200, 150, 200, 250);
+                Assert.Equal("56%", app.Percent);
+            }
+        }
+
+        [Fact]
+        public void MoveCameras_CoverageFollowsTheNewPlace()
+        {
+            using (var app = new FormDriver())
+            {
+                PresetRoomWithCamera(app);
+                app.Press("btnMove");
+                app.Drag(300, 150, 440, 240);
+                Assert.Equal("61%", app.Percent);
+            }
+        }
+
+        [Fact]
+        public void Clear_StartsOver()
+        {
+            using (var app = new FormDriver())
+            {
+                PresetRoomWithCamera(app);
+                app.Press("btnClear");
+                PresetRoomWithCamera(app);
+                Assert.Equal("90%", app.Percent);
+            }
+        }
+
+        [Fact]
+        public void PlaceCameras_OutsideTheRoomIsRefused()
+        {
+            using (var app = new FormDriver())
+            {
+                PresetRoomWithCamera(app);
+                app.Click(600, 400);
+                Assert.Equal("90%", app.Percent);
+            }
+        }
+    }
+}
