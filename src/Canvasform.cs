@@ -335,6 +335,7 @@ namespace WindowsFormsApp1
             Point m6 = new Point(275, 250);
             Point m7 = new Point(275, 100);
 
+            p5List.Clear();
             p5List.Add(m1);
             p5List.Add(m2);
             p5List.Add(m3);
@@ -348,7 +349,8 @@ namespace WindowsFormsApp1
                 bmap.DrawLine(white, p5List[b], p5List[b + 1]);
             }
 
-            // Def is flipped here, but the preset points are added to p5List on every click.
+            // Def is flipped on every click. p5List is cleared first, so it holds the preset points
+            // once however often the button is clicked.
             if(Def)
             {
                 Def = false;

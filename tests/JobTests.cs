@@ -83,6 +83,17 @@ namespace WindowsFormsApp1.Tests
         }
 
         [Fact]
+        public void DefaultDrawTwice_KeepsThePresetRoom()
+        {
+            using (var app = new FormDriver())
+            {
+                app.Press("btnDefault");
+                PresetRoomWithCamera(app);
+                Assert.Equal("90%", app.Percent);
+            }
+        }
+
+        [Fact]
         public void PlaceCameras_OutsideTheRoomIsRefused()
         {
             using (var app = new FormDriver())
