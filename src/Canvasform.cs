@@ -587,9 +587,9 @@ namespace WindowsFormsApp1
             {
                 determined = true;
                 CopyArray = (int[,])ArrayLayout.Clone();
-                for (int i = 50; i < 550; i++)
+                for (int i = 0; i < canvas.Height; i++)
                 {
-                    for (int j = 50; j <= 500; j++)
+                    for (int j = 0; j < canvas.Width; j++)
                     {
                         if (CopyArray[i, j] == 0)
                             zeros++;
@@ -657,9 +657,9 @@ namespace WindowsFormsApp1
             // coverage.
             threes = 0;
 
-            for (int i = 50; i < 550; i++)
+            for (int i = 0; i < canvas.Height; i++)
             {
-                for (int j = 50; j <= 500; j++)
+                for (int j = 0; j < canvas.Width; j++)
                 {
 
 
@@ -751,9 +751,9 @@ namespace WindowsFormsApp1
                         {
                             threes = 0;
 
-                            for (int p = 50; p < 550; p++)
+                            for (int p = 0; p < canvas.Height; p++)
                             {
-                                for (int q = 50; q <= 500; q++)
+                                for (int q = 0; q < canvas.Width; q++)
                                 {
                                     if (CopyArray1[p, q] == 3)
                                         threes++;
@@ -782,9 +782,9 @@ namespace WindowsFormsApp1
                         {
                             threes = 0;
 
-                            for (int p = 50; p < 550; p++)
+                            for (int p = 0; p < canvas.Height; p++)
                             {
-                                for (int q = 50; q <= 500; q++)
+                                for (int q = 0; q < canvas.Width; q++)
                                 {
                                     if (CopyArray2[p, q] == 3)
                                         threes++;

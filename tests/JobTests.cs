@@ -41,19 +41,34 @@ namespace WindowsFormsApp1.Tests
             }
         }
 
+        // A camera left of an obstacle line that runs down the middle of the square, from y 150
+        // to 250, hides a wedge of the right half.
+        static void SquareWithCameraAndObstacle(FormDriver app, int left)
+        {
+            Square(app, left);
+            app.Press("btnCamera");
+            app.Click(left + 50, 200);
+            Assert.Equal("100%", app.Percent);
+            app.Press("btnOb");
+            app.Click(left + 100, 150, left + 100, 250);
+        }
+
         [Fact]
         public void DrawObstacles_LowersCoverage()
         {
             using (var app = new FormDriver())
             {
-                Square(app, 100);
-                app.Press("btnCamera");
-                app.Click(150, 200);
-                Assert.Equal("100%", app.Percent);
+                SquareWithCameraAndObstacle(app, 100);
+                Assert.Equal("56%", app.Percent);
+            }
+        }
 
-                // A wall at x = 200 from y 150 to 250 hides a wedge of the right half.
-                app.Press("btnOb");
-                app.Click(200, 150, 200, 250);
+        [Fact]
+        public void Coverage_CountsTheWholeCanvas()
+        {
+            using (var app = new FormDriver())
+            {
+                SquareWithCameraAndObstacle(app, 550);
                 Assert.Equal("56%", app.Percent);
             }
         }
