@@ -30,8 +30,8 @@ namespace WindowsFormsApp1
         /// </summary>
         int[,] ArrayLayout = new int[562, 1002];
         /// <summary>
-        /// Snapshot of the grid before any sightlines are traced. Each camera's solo coverage is
-        /// traced onto a clone of it.
+        /// Snapshot of the grid, taken on every run before the sightlines are traced. The second
+        /// camera's solo coverage is traced onto a clone of it.
         /// </summary>
         int[,] CopyArray = new int[562, 1002];
         /// <summary>
@@ -39,7 +39,7 @@ namespace WindowsFormsApp1
         /// </summary>
         int[,] CopyArray1 = new int[562, 1002];
         /// <summary>
-        /// Coverage of the last camera traced on its own, taken from a fresh clone of CopyArray.
+        /// Coverage of the second camera on its own, taken from a fresh clone of CopyArray.
         /// </summary>
         int[,] CopyArray2 = new int[562, 1002];
 
@@ -87,10 +87,6 @@ namespace WindowsFormsApp1
 
         bool amt = false;
         bool determined = false;
-        /// <summary>
-        /// Set once the first camera's solo coverage has been stored in CopyArray1.
-        /// </summary>
-        bool first3 = false;
 
         /// <summary>
         /// zeros is the free-floor cell count used as the percentage denominator. threes is the
@@ -292,7 +288,6 @@ namespace WindowsFormsApp1
         {
             zeros = 0;
             threes = 0;
-            first3 = false;
 
             determined = false;
 
@@ -582,11 +577,12 @@ namespace WindowsFormsApp1
             }
             
             
+            CopyArray = (int[,])ArrayLayout.Clone();
+
             // Count the free floor area once
             if (!determined)
             {
                 determined = true;
-                CopyArray = (int[,])ArrayLayout.Clone();
                 for (int i = 0; i < canvas.Height; i++)
                 {
                     for (int j = 0; j < canvas.Width; j++)
@@ -616,12 +612,12 @@ namespace WindowsFormsApp1
                     }
                 }
 
-                if (!first3)
+                // Right after the first camera is traced, the grid holds its coverage alone.
+                if (k == 0)
                 {
                     CopyArray1 = (int[,])ArrayLayout.Clone();
-                    first3 = true;
                 }
-                else
+                else if (k == 1)
                 {
                     // The solo trace starts from the pre-sightline snapshot, so other cameras'
                     // coverage is not included.

@@ -86,6 +86,33 @@ namespace WindowsFormsApp1.Tests
         }
 
         [Fact]
+        public void CheckCam_ShowsTheClickedCameraAlone()
+        {
+            using (var app = new FormDriver())
+            {
+                PresetRoomWithCamera(app);
+                app.Click(430, 230, 360, 110);
+                app.Press("btnAmt");
+                app.Click(430, 230);
+                Assert.Equal("59%", app.Percent);
+
+                // The first camera after a move, as a lone camera at (440, 240).
+                app.Press("btnMove");
+                app.Drag(300, 150, 440, 240);
+                app.Press("btnAmt");
+                app.Click(440, 240);
+                Assert.Equal("61%", app.Percent);
+
+                // The second camera behind a new obstacle, as it sees alone with it.
+                app.Press("btnOb");
+                app.Click(400, 205, 400, 245);
+                app.Press("btnAmt");
+                app.Click(430, 230);
+                Assert.Equal("13%", app.Percent);
+            }
+        }
+
+        [Fact]
         public void Clear_StartsOver()
         {
             using (var app = new FormDriver())
