@@ -86,7 +86,6 @@ namespace WindowsFormsApp1
         bool Def = false;
 
         bool amt = false;
-        bool determined = false;
 
         /// <summary>
         /// zeros is the free-floor cell count used as the percentage denominator. threes is the
@@ -250,6 +249,8 @@ namespace WindowsFormsApp1
                 
             }
 
+            aquaBrush.Dispose();
+            g.Dispose();
 
         }
 
@@ -273,6 +274,7 @@ namespace WindowsFormsApp1
             amt = false;
 
             camClick = false;
+            move = false;
             if (draw)
                 draw = false;
 
@@ -289,7 +291,10 @@ namespace WindowsFormsApp1
             zeros = 0;
             threes = 0;
 
-            determined = false;
+            arrayX1 = 0;
+            arrayY1 = 0;
+            arrayX2 = 720;
+            arrayY2 = 720;
 
             amt = false;
 
@@ -466,7 +471,8 @@ namespace WindowsFormsApp1
 
         private void canvas_MouseMove(object sender, MouseEventArgs e)
         {
-            if (isDragging)
+            // A camera is moved only within the room, as it is placed only there.
+            if (isDragging && (IsPointInPolygon4(p3List, e.Location) || IsPointInPolygon4(p5List, e.Location)))
             {
                 camListX[count] = e.Location.X;
                 camListY[count] = e.Location.Y;
@@ -579,19 +585,16 @@ namespace WindowsFormsApp1
             
             CopyArray = (int[,])ArrayLayout.Clone();
 
-            // Count the free floor area once
-            if (!determined)
-            {
-                determined = true;
-                for (int i = 0; i < canvas.Height; i++)
-                {
-                    for (int j = 0; j < canvas.Width; j++)
-                    {
-                        if (CopyArray[i, j] == 0)
-                            zeros++;
-                    }
-                }
+            // The free floor area is recounted every run, because obstacles drawn since change it.
+            zeros = 0;
 
+            for (int i = 0; i < canvas.Height; i++)
+            {
+                for (int j = 0; j < canvas.Width; j++)
+                {
+                    if (CopyArray[i, j] == 0)
+                        zeros++;
+                }
             }
 
             // Try sightlines now
@@ -670,6 +673,9 @@ namespace WindowsFormsApp1
             lblPer.Text = Math.Round((double)(100 * threes) / zeros).ToString() + "%";
 
             g2.DrawImage(bm, 0, 0);
+            g2.Dispose();
+            g.Dispose();
+            bm.Dispose();
         }
 
         /// <summary>
@@ -811,8 +817,9 @@ namespace WindowsFormsApp1
             // Runs even when no camera was hit, so the label then repeats the last threes value.
             lblPer.Text = Math.Round((double)(100 * threes) / zeros).ToString() + "%";
             g2.DrawImage(bm, 0, 0);
-
-
+            g2.Dispose();
+            g.Dispose();
+            bm.Dispose();
         }
     }
 }

@@ -60,6 +60,11 @@ namespace WindowsFormsApp1.Tests
             {
                 SquareWithCameraAndObstacle(app, 100);
                 Assert.Equal("56%", app.Percent);
+
+                // More obstacle lines: their own cells are no longer free floor, so the percentage
+                // leaves them out.
+                app.Click(200, 290, 290, 290, 290, 110, 210, 110);
+                Assert.Equal("53%", app.Percent);
             }
         }
 
@@ -82,6 +87,15 @@ namespace WindowsFormsApp1.Tests
                 app.Press("btnMove");
                 app.Drag(300, 150, 440, 240);
                 Assert.Equal("61%", app.Percent);
+
+                // Dragged past the canvas edge, the camera stays in the room.
+                app.Drag(440, 240, 1100, 240);
+                Assert.Equal("61%", app.Percent);
+
+                // An obstacle drawn straight after a move hides what is behind it.
+                app.Press("btnOb");
+                app.Click(400, 205, 400, 245);
+                Assert.Equal("13%", app.Percent);
             }
         }
 
