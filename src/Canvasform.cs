@@ -166,13 +166,8 @@ namespace WindowsFormsApp1
 
             if(camClick)
             {
-                int x = e.Location.X;
-                int y = e.Location.Y;
-
-                Point b = new Point(x, y);
-
                 // A camera is accepted only inside the drawn outline or the preset room.
-                if (IsPointInPolygon4(p3List, b) || (IsPointInPolygon4(p5List, b)))
+                if (IsPointInPolygon4(p3List, e.Location) || IsPointInPolygon4(p5List, e.Location))
                 {
                     camListX.Add(e.Location.X);
                     camListY.Add(e.Location.Y);
@@ -421,15 +416,13 @@ namespace WindowsFormsApp1
 
         private void canvas_MouseDown(object sender, MouseEventArgs e)
         {
-            Point navi = e.Location;
-
             if(move)
             {
                 for (int i = 0; i < camListX.Count; i++)
                 {
                     // A camera is grabbed if the press falls within 5 pixels of its stored corner
                     // on both axes.
-                    if(navi.X >= camListX[i] - 5 && navi.X <= camListX[i] + 5 && navi.Y >= camListY[i] - 5 && navi.Y <= camListY[i] + 5)
+                    if(e.X >= camListX[i] - 5 && e.X <= camListX[i] + 5 && e.Y >= camListY[i] - 5 && e.Y <= camListY[i] + 5)
                     {
                         count = i;
                         isDragging = true;
@@ -636,7 +629,7 @@ namespace WindowsFormsApp1
                             }
                         }
                     }
-                    CopyArray2 = (int[,])copy.Clone();
+                    CopyArray2 = copy;
                 }
             }
 
@@ -741,13 +734,11 @@ namespace WindowsFormsApp1
             Graphics g2 = canvas.CreateGraphics();
 
 
-            Point navi = e.Location;
-
             // Checking the percentage
             
                 for (int i = 0; i < camListX.Count; i++)
                 {
-                    if (navi.X >= camListX[i] - 5 && navi.X <= camListX[i] + 5 && navi.Y >= camListY[i] - 5 && navi.Y <= camListY[i] + 5)
+                    if (e.X >= camListX[i] - 5 && e.X <= camListX[i] + 5 && e.Y >= camListY[i] - 5 && e.Y <= camListY[i] + 5)
                     {
                         if (i == 0)
                         {
