@@ -60,7 +60,7 @@ namespace WindowsFormsApp1
         /// <summary>
         /// Index into camListX/camListY of the camera being dragged.
         /// </summary>
-        int count;
+        int dragIndex;
         /// <summary>
         /// Camera positions are kept in two parallel lists, so both must always be added to or
         /// changed together.
@@ -167,7 +167,7 @@ namespace WindowsFormsApp1
             if(camClick)
             {
                 // A camera is accepted only inside the drawn outline or the preset room.
-                if (IsPointInPolygon4(p3List, e.Location) || IsPointInPolygon4(p5List, e.Location))
+                if (IsPointInPolygon(p3List, e.Location) || IsPointInPolygon(p5List, e.Location))
                 {
                     camListX.Add(e.Location.X);
                     camListY.Add(e.Location.Y);
@@ -213,16 +213,16 @@ namespace WindowsFormsApp1
                     for (int b = 0; b < camListX.Count; b++)
                     {
 
-                        Point navi = new Point(camListX[b], camListY[b]);
+                        Point camera = new Point(camListX[b], camListY[b]);
 
                     if (p5List.Count < 1)
                     {
-                        if (IsPointInPolygon4(p3List, navi))
+                        if (IsPointInPolygon(p3List, camera))
                             g.FillRectangle(aquaBrush, camListX[b], camListY[b], 5, 5);
                     }
                         else
                         {
-                            if (IsPointInPolygon4(p5List, navi))
+                            if (IsPointInPolygon(p5List, camera))
                                 g.FillRectangle(aquaBrush, camListX[b], camListY[b], 5, 5);
                         }
 
@@ -424,7 +424,7 @@ namespace WindowsFormsApp1
                     // on both axes.
                     if(e.X >= camListX[i] - 5 && e.X <= camListX[i] + 5 && e.Y >= camListY[i] - 5 && e.Y <= camListY[i] + 5)
                     {
-                        count = i;
+                        dragIndex = i;
                         isDragging = true;
                         break;
 
@@ -465,10 +465,10 @@ namespace WindowsFormsApp1
         private void canvas_MouseMove(object sender, MouseEventArgs e)
         {
             // A camera is moved only within the room, as it is placed only there.
-            if (isDragging && (IsPointInPolygon4(p3List, e.Location) || IsPointInPolygon4(p5List, e.Location)))
+            if (isDragging && (IsPointInPolygon(p3List, e.Location) || IsPointInPolygon(p5List, e.Location)))
             {
-                camListX[count] = e.Location.X;
-                camListY[count] = e.Location.Y;
+                camListX[dragIndex] = e.Location.X;
+                camListY[dragIndex] = e.Location.Y;
 
                 this.Refresh();
 
@@ -488,7 +488,7 @@ namespace WindowsFormsApp1
         /// Even-odd ray casting: each polygon edge that crosses the horizontal line through the
         /// point, on its left side, flips the result. An empty list returns false.
         /// </summary>
-        public static bool IsPointInPolygon4(List<Point> polygon, Point testPoint)
+        public static bool IsPointInPolygon(List<Point> polygon, Point testPoint)
         {
             bool result = false;
             int j = polygon.Count() - 1;
@@ -534,11 +534,11 @@ namespace WindowsFormsApp1
                         {
                             ArrayLayout[j, i] = 1;
                         }
-                        else if (IsPointInPolygon4(p5List, new Point(i, j)) && bm.GetPixel(i, j) != Color.FromArgb(0, 0, 0))
+                        else if (IsPointInPolygon(p5List, new Point(i, j)) && bm.GetPixel(i, j) != Color.FromArgb(0, 0, 0))
                         {
                             ArrayLayout[j, i] = 2;
                         }
-                        else if (IsPointInPolygon4(p5List, new Point(i, j)))
+                        else if (IsPointInPolygon(p5List, new Point(i, j)))
                         {
                             ArrayLayout[j, i] = 0;
                         }
@@ -559,11 +559,11 @@ namespace WindowsFormsApp1
                         {
                             ArrayLayout[j, i] = 1;
                         }
-                        else if (IsPointInPolygon4(p3List, new Point(i, j)) && bm.GetPixel(i, j) != Color.FromArgb(0, 0, 0))
+                        else if (IsPointInPolygon(p3List, new Point(i, j)) && bm.GetPixel(i, j) != Color.FromArgb(0, 0, 0))
                         {
                             ArrayLayout[j, i] = 2;
                         }
-                        else if (IsPointInPolygon4(p3List, new Point(i, j)))
+                        else if (IsPointInPolygon(p3List, new Point(i, j)))
                         {
                             ArrayLayout[j, i] = 0;
                         }

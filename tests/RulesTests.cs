@@ -16,13 +16,13 @@ namespace WindowsFormsApp1.Tests
         };
 
         [Fact]
-        public void IsPointInPolygon4_TellsInsideFromNotchOutsideAndEmpty()
+        public void IsPointInPolygon_TellsInsideFromNotchOutsideAndEmpty()
         {
-            Assert.True(Canvasform.IsPointInPolygon4(PresetRoom, new Point(300, 150)));
-            Assert.True(Canvasform.IsPointInPolygon4(PresetRoom, new Point(420, 230)));
-            Assert.False(Canvasform.IsPointInPolygon4(PresetRoom, new Point(420, 150)));
-            Assert.False(Canvasform.IsPointInPolygon4(PresetRoom, new Point(100, 100)));
-            Assert.False(Canvasform.IsPointInPolygon4(new List<Point>(), new Point(300, 150)));
+            Assert.True(Canvasform.IsPointInPolygon(PresetRoom, new Point(300, 150)));
+            Assert.True(Canvasform.IsPointInPolygon(PresetRoom, new Point(420, 230)));
+            Assert.False(Canvasform.IsPointInPolygon(PresetRoom, new Point(420, 150)));
+            Assert.False(Canvasform.IsPointInPolygon(PresetRoom, new Point(100, 100)));
+            Assert.False(Canvasform.IsPointInPolygon(new List<Point>(), new Point(300, 150)));
         }
 
         [Fact]
