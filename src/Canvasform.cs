@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace WindowsFormsApp1
@@ -439,7 +438,6 @@ namespace WindowsFormsApp1
             Def = false;
             camClick = false;
             draw = false;
-            obstacles = false;
             move = false;
 
             if (amt)
